@@ -21,12 +21,14 @@ namespace ToastProxy
                 // "Power" selects the battery warning text.
                 if(e.Args.Length >= 1)
                 {
+                    string title = "";
                     string msg = "";
                     if(e.Args[0] == "Power")
                     {
+                        title = Toast_Title;
                         msg = Toast_Power_Content;
                     }
-                    ShowToast(msg);
+                    ShowToast(title, msg);
                 }
             }
             catch (Exception ex)
@@ -39,17 +41,19 @@ namespace ToastProxy
             Application.Current.Shutdown();
         }
 
-        private void ShowToast(string content)
+        private void ShowToast(string title, string content)
         {
             try
             {
                 new ToastContentBuilder()
+                    .AddText(title)
                     .AddText(content)
                     .Show();
             }
             catch(Exception ex)
             {
                 // なんらかの理由でトーストが表示できないとき
+                throw;
             }
         }
     }

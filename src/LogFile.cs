@@ -33,7 +33,7 @@ namespace ToastProxy
                         File.AppendAllText(file, logs);
                         File.AppendAllText(file, "\tMethod: " + memberName + "\r\n");
                     }
-                    catch (DirectoryNotFoundException)
+                    catch (IOException)
                     {
                     }
                 }
