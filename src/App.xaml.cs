@@ -50,7 +50,7 @@ namespace ToastProxy
                     .AddText(content)
                     .Show();
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 // なんらかの理由でトーストが表示できないとき
                 throw;
